@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+//ウィンドウに表示するものの表示処理
+public class Item_card : MonoBehaviour, IPointerDownHandler
+{
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        if (FlagManager.Instance.flags[8])
+        {
+            FlagManager.Instance.flags[8] = false;
+        }
+        else
+        {
+            FlagManager.Instance.ResetFlags();
+            FlagManager.Instance.flags[8] = true;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

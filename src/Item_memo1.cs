@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class Item_memo1 : MonoBehaviour, IPointerDownHandler
+{
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        if (FlagManager.Instance.flags[6] == true)
+        {
+            FlagManager.Instance.flags[6] = false;
+        }
+        else
+        {
+            //メモ以外のフラグ解除
+            FlagManager.Instance.ResetFlags();
+
+            //タップしたアイテムのフラグをtrueに
+            FlagManager.Instance.flags[6] = true;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class Move_plant1_plant: MonoBehaviour,IPointerDownHandler
+{  public GameObject maincamera;
+   public AudioClip plant;
+
+     public void OnPointerDown(PointerEventData eventData){
+        maincamera.transform.Translate(0, 10, 0);
+        Soundmanager.instance.PlaySE(plant);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}
