@@ -1,6 +1,6 @@
 /*
- * Picks up a candle on tap: plays the pickup sound, shows back1, back2 and item, then destroys
- * itself so the pickup happens only once.
+ * Picks up a candle on tap: plays the pickup sound, swaps background back1 for back2 and shows the
+ * item, then destroys itself so the pickup happens only once.
  */
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -16,7 +16,7 @@ public class Get_candle : MonoBehaviour, IPointerDownHandler
     public void OnPointerDown(PointerEventData eventData)
     {
         Soundmanager.instance.PlaySE(itemget);
-        back1.SetActive(true);
+        back1.SetActive(false);
         back2.SetActive(true);
         item.SetActive(true);
         Destroy(gameObject);

@@ -116,8 +116,7 @@ public class ItemTests : SceneTest
             Sound.clip = null;
             Tap(go);
             Assert.Equal("itemget", Played);
-            Assert.Equal(type == typeof(Get_candle), parts[0].activeSelf);
-            Assert.True(parts[1].activeSelf && parts[2].activeSelf);
+            Assert.True(!parts[0].activeSelf && parts[1].activeSelf && parts[2].activeSelf);
             parts[2].SetActive(false);
             Tap(go);
             Assert.False(parts[2].activeSelf);
