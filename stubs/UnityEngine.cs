@@ -103,7 +103,7 @@ namespace UnityEngine
         private readonly List<Transform> children = new List<Transform>();
         public Transform parent { get; private set; }
         public Vector3 localPosition { get; set; }
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        internal Quaternion localRotation { get; set; } = Quaternion.identity;
         internal IEnumerable<Transform> Children => children.ToArray();
 
         public Vector3 position
@@ -155,7 +155,7 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        internal static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
         // Unity's order: a turn about z, then about x, then about y.
         public static Quaternion Euler(float x, float y, float z) => Axis(0, 1, 0, y) * Axis(1, 0, 0, x) * Axis(0, 0, 1, z);
@@ -167,7 +167,7 @@ namespace UnityEngine
             return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(half));
         }
 
-        public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
+        internal static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -201,7 +201,6 @@ namespace UnityEngine
         public static bool operator !=(Color p, Color q) => !(p == q);
         public override bool Equals(object other) => other is Color c && this == c;
         public override int GetHashCode() => (r, g, b, a).GetHashCode();
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "RGBA({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", r, g, b, a);
     }
 
     public struct Rect
@@ -267,7 +266,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float time => (float)Engine.Now;
     }
 
     public static class Screen
@@ -282,7 +280,7 @@ namespace UnityEngine
         }
     }
 
-    public enum SystemLanguage { English = 10, Japanese = 22, Unknown = 42 }
+    public enum SystemLanguage { English, Japanese, Unknown }
 
     public static class Application
     {
