@@ -72,8 +72,9 @@ public abstract class SceneTest
             else if (type == typeof(AudioSource)) field.SetValue(script, go.AddComponent<AudioSource>());
             else if (type == typeof(Image))
             {
-                O(field.Name, true).transform.SetParent(go.transform);
-                field.SetValue(script, O(field.Name).GetComponent<Image>());
+                var child = new GameObject(field.Name);
+                child.transform.SetParent(go.transform);
+                field.SetValue(script, child.AddComponent<Image>());
             }
             else if (typeof(Component).IsAssignableFrom(type)) field.SetValue(script, made.LastOrDefault(type.IsInstanceOfType));
         }

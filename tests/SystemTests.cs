@@ -122,14 +122,15 @@ public class SystemTests : SceneTest
     {
         var bgm = Bgmmanager.instance;
         var se = Soundmanager.instance;
-        var copies = new MonoBehaviour[] { Make<Bgmmanager>(), Make<Soundmanager>() };
+        var fade = FadeManager.Instance;
+        var copies = new MonoBehaviour[] { Make<Bgmmanager>(), Make<Soundmanager>(), Make<FadeManager>() };
         Make<Dont_destroy>(set: d => d.obje = O("kept", true));
         Engine.Step(0.1f);
         Assert.All(copies, c => Assert.True(c == null));
         SceneManager.LoadScene("Room2");
         Engine.Step(0.1f);
         Assert.Equal(("Room2", bgm, se), (Scene, Bgmmanager.instance, Soundmanager.instance));
-        Assert.True(bgm != null && se != null && O("kept") != null);
+        Assert.True(bgm != null && se != null && fade == FadeManager.Instance && fade != null && O("kept") != null);
         Assert.True(Camera == null);
         bgm.PlayBGM(Clip("title"));
         Assert.True(Music.isPlaying);
