@@ -3,12 +3,6 @@ using Xunit;
 
 public class Room3Tests : SceneTest
 {
-    private void Press(params MonoBehaviour[] buttons)
-    {
-        foreach (var button in buttons) Tap(button);
-        Engine.Run(0.5f);
-    }
-
     [Fact]
     public void J34_ThreeCoinsOpenTheBox()
     {

@@ -96,9 +96,9 @@ public class Room5Tests : SceneTest
         var p1 = Make<Shelf2_panel1>("panel1");
         var again = Make<Shelf2_panel>();
         Select(2);
-        foreach (var button in new MonoBehaviour[] { p2, p5, again, p4, p1 }) Tap(button);
+        Press(p2, p5, again, p4, p1);
         Assert.False(On("move_panel_shelf2open"));
-        foreach (var button in new MonoBehaviour[] { p2, p5, p4, p1 }) Tap(button);
+        Press(p2, p5, p4, p1);
         Assert.True(Spent("umbrella") && !Flags[2] && On("move_panel_shelf2open") && On("move_table_shelf2open") && !On("panel2"));
     }
 

@@ -54,9 +54,9 @@ public class Room6Tests : SceneTest
         var c = Make<Push_panel_c>("push_panel_c");
         var s = Make<Push_panel_s>("push_panel_s");
         Flags[5] = true;
-        foreach (var button in new MonoBehaviour[] { c, s, c }) Tap(button);
+        Press(c, s, c);
         Assert.Equal(1, c.number);
-        foreach (var button in new MonoBehaviour[] { s, s, c, s, s, s }) Tap(button);
+        Press(s, s, c, s, s, s);
         Assert.True(Spent("siori2") && !Flags[5] && On("move_cabinet_open") && Moved == new Vector3(0, -10, 0) && s == null);
     }
 

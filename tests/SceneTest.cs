@@ -96,6 +96,13 @@ public abstract class SceneTest
         Engine.Run(then);
     }
 
+    // Presses the buttons in turn, each once its flash is over.
+    protected void Press(params MonoBehaviour[] buttons)
+    {
+        foreach (var button in buttons) Tap(button);
+        Engine.Run(0.5f);
+    }
+
     protected void Select(int flag)
     {
         FlagManager.Instance.ResetFlags();
