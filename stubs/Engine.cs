@@ -112,7 +112,7 @@ namespace UnityEngine
             foreach (var child in go.transform.Children) Activated(child.gameObject);
         }
 
-        internal static void Deactivated(GameObject go) => routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
+        internal static void Deactivated() => routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
 
         internal static void StartRoutine(MonoBehaviour owner, IEnumerator body)
         {

@@ -53,7 +53,7 @@ namespace UnityEngine
             if (activeSelf == value) return;
             activeSelf = value;
             if (value) Engine.Activated(this);
-            else Engine.Deactivated(this);
+            else Engine.Deactivated();
         }
 
         public T AddComponent<T>() where T : Component, new()
