@@ -16,6 +16,12 @@ public class Move_wshelf_open : MonoBehaviour, IPointerDownHandler
 
     private IEnumerator wshelfopen()
     {
+        if (FlagManager.Instance.flags[5] == true)  //ドライバーを選んでいる時は使う
+        {
+            driver.GetComponent<Image>().raycastTarget = false;
+            driver.GetComponent<Image>().color = new Color(1, 1, 1, 0.5f);
+            FlagManager.Instance.flags[5] = false;
+        }
         if (driver.GetComponent<Image>().raycastTarget == false)
         {   //ドライバーがない時
             maincamera.transform.Translate(0f, -20f, 0f);    //カメラが下に移動して、ボックスを開く

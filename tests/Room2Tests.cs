@@ -79,13 +79,17 @@ public class Room2Tests : SceneTest
     public void J31_WallShelfRattlesUntilDriverSpent()
     {
         var shelf = Make<Move_wshelf_open>();
+        var driver = Make<Item_driver>("driver");
+        Select(4);
         Engine.Tap(shelf.gameObject);
         Assert.True(On("wshelfclose") && Played == "boxclose");
         Engine.Run(0.3f);
-        Assert.True(On("wshelf") && !On("wshelfclose") && Moved == new Vector3());
-        O("driver").GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+        Assert.True(On("wshelf") && !On("wshelfclose") && Moved == new Vector3() && !Spent("driver"));
+        Tap(driver);
         Tap(shelf);
-        Assert.Equal(new Vector3(0, -20, 0), Moved);
+        Assert.True(Spent("driver") && !Flags[5] && Moved == new Vector3(0, -20, 0) && Played == "box2open");
+        Tap(shelf);
+        Assert.Equal(new Vector3(0, -40, 0), Moved);
     }
 
     [Fact]
