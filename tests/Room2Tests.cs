@@ -4,8 +4,6 @@ using Xunit;
 
 public class Room2Tests : SceneTest
 {
-    private void Paint(string name, float r, float g, float b) => O(name).GetComponent<SpriteRenderer>().color = new Color(r, g, b, 0.3f);
-
     [Fact]
     public void J26_AromaSwitchesMixTheLight()
     {
@@ -39,13 +37,13 @@ public class Room2Tests : SceneTest
     public void J28_CabinetOpensOnCyanMagentaGreen()
     {
         var ok = Make<Cabinet_color_ok>();
-        O("color_1", true);
-        Paint("cabinet_panel_1", 0, 1, 1);
-        Paint("cabinet_panel_2", 1, 0, 1);
-        Paint("cabinet_panel_3", 1, 0, 0);
+        var buttons = Enumerable.Range(1, 3).Select(i => Make<Color_panel>("color_" + i, c => c.panel = O("cabinet_panel_" + i))).ToArray();
+        Tap(buttons[0], 4);
+        Tap(buttons[1], 6);
+        Tap(buttons[2], 2);
         Tap(ok);
         Assert.False(On("move_cabinet_open1"));
-        Paint("cabinet_panel_3", 0, 1, 0);
+        Tap(buttons[2]);
         Tap(ok);
         Assert.True(On("move_cabinet_open1") && !On("color_1") && Played == "boxkey" && ok == null);
     }

@@ -41,13 +41,15 @@ public class Room4Tests : SceneTest
     public void J44_KitchenCabinet1OpensOnGreenRedYellow()
     {
         var ok = Make<Cabinet1_color_ok>();
-        O("maru_l").GetComponent<SpriteRenderer>().color = new Color(0, 1, 0, 0.3f);
-        O("maru_c").GetComponent<SpriteRenderer>().color = new Color(1, 0, 0, 0.3f);
+        var buttons = "lcr".Select(s => Make<Color_panel>("maru_color_" + s, c => c.panel = O("maru_" + s))).ToArray();
+        Tap(buttons[0], 3);
+        Tap(buttons[1], 7);
+        Tap(buttons[2]);
         Tap(ok);
         Assert.False(On("move_cabinet1_open"));
-        O("maru_r").GetComponent<SpriteRenderer>().color = new Color(1, 1, 0, 0.3f);
+        Tap(buttons[2]);
         Tap(ok);
-        Assert.True(On("move_cabinet1_open") && Moved == new Vector3(0, -10, 0) && ok == null);
+        Assert.True(On("move_cabinet1_open") && !On("maru_color_r") && Moved == new Vector3(0, -10, 0) && ok == null);
     }
 
     [Fact]
