@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -153,5 +154,18 @@ public class SystemTests : SceneTest
         se.PlaySE(Clip("water"));
         Engine.Run(3f);
         Assert.False(Sound.isPlaying);
+    }
+
+    [Fact]
+    public void J72_RoomSelectOpensRoomsTheDoorsUnlocked()
+    {
+        Select(9);
+        Tap(Make<Door_open>(), then: 1.4f);
+        AssertLoads("RoomSelect");
+        var rooms = new[] { 1, 2, 6 }.Select(n => Make<Room_select>(set: r => r.room = n)).ToArray();
+        Engine.Step(0.1f);
+        Assert.Equal(new[] { true, true, false }, rooms.Select(r => r.gameObject.activeSelf));
+        Tap(rooms[1]);
+        AssertLoads("Room2", -0.5f);
     }
 }
