@@ -53,6 +53,7 @@ public class Door_open_r5 : MonoBehaviour, IPointerDownHandler
             main_dooropen1.SetActive(false);
             main_dooropen2.SetActive(true);
 
+            // Room 5 is the last room: no room is left for its door to unlock, so it saves no "main" mark.
             FlagManager.Instance.ResetFlags();
             FadeManager.Instance.LoadLevel("RoomSelect", 2f);
         }
