@@ -53,7 +53,6 @@ public class Use_flame : MonoBehaviour, IPointerDownHandler
             siori1_b.SetActive(false);
             tboxkey_b.SetActive(false);
             pliers_b.SetActive(false);
-            pliers_b.SetActive(false);
             switch_b.SetActive(false);
             hummer_b.SetActive(false);
             photo_b.SetActive(false);
@@ -79,7 +78,6 @@ public class Use_flame : MonoBehaviour, IPointerDownHandler
             siori1_b.SetActive(false);
             siori2_b.SetActive(false);
             tboxkey_b.SetActive(false);
-            pliers_b.SetActive(false);
             pliers_b.SetActive(false);
             switch_b.SetActive(false);
             hummer_b.SetActive(false);
