@@ -13,7 +13,7 @@ public class Camera_android : MonoBehaviour
 
         // Worked example: a 2400 by 1080 screen gives 0.45, below 0.5625, so rate is 0.8 and the
         // viewport spans x 0.1 to 0.9.
-        float windowaspect = (float)Screen.height / (float)Screen.width;
+        float windowaspect = (float)Screen.height / Screen.width;
 
         if (targetaspect > windowaspect)
         {
