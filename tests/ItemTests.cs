@@ -8,7 +8,7 @@ using Xunit;
 public class ItemTests : SceneTest
 {
     [Fact]
-    public void J12_ItemTapSelectsItAloneAndSecondTapClearsIt()
+    public void ItemTapSelectsItAloneAndSecondTapClearsIt()
     {
         var items = new (Type type, int flag)[]
         {
@@ -35,7 +35,7 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
-    public void J13_SelectedItemSlotIsWhiteAndTheRestGrey()
+    public void SelectedItemSlotIsWhiteAndTheRestGrey()
     {
         var managers = new (Type type, string slots)[]
         {
@@ -66,7 +66,7 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
-    public void J14_CloseUpShowsSelectedItemAndCloseHidesIt()
+    public void CloseUpShowsSelectedItemAndCloseHidesIt()
     {
         var views = new (Type type, string shown)[]
         {
@@ -104,7 +104,7 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
-    public void J15_PickUpSwapsBackdropAndShowsItemOnlyOnce()
+    public void PickUpSwapsBackdropAndShowsItemOnlyOnce()
     {
         foreach (var type in new[] { typeof(Get_item), typeof(Get_candle), typeof(Get_pen), typeof(Get_usb), typeof(Get_skey),
             typeof(Get_key), typeof(Get_gem1), typeof(Get_gem2), typeof(Get_memo1_1), typeof(Get_memo2_1) })
@@ -124,7 +124,7 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
-    public void J16_ItemTurnsIntoAnother()
+    public void ItemTurnsIntoAnother()
     {
         Tap(Make<Item_change>(set: c => { c.number1 = 2; c.number2 = 3; c.item1.SetActive(true); }));
         Assert.True(!Flags[2] && Flags[3] && On("item2") && On("item2_b") && !On("item1"));
@@ -155,7 +155,7 @@ public class ItemTests : SceneTest
     }
 
     [Fact]
-    public void J17_MovesShiftCameraByTheirOffset()
+    public void MovesShiftCameraByTheirOffset()
     {
         var moves = new (Type type, float x, float y)[]
         {

@@ -8,7 +8,7 @@ public class Room1Tests : SceneTest
     private string Shows(params string[] texts) => string.Concat(texts.Select(t => O(t).GetComponent<Text>().text));
 
     [Fact]
-    public void J18_NumberSafeOpensOn623()
+    public void NumberSafeOpensOn623()
     {
         var l = Make<Numpanel_l>("numpanel_l");
         var c = Make<Numpanel_c>("numpanel_c");
@@ -26,7 +26,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J19_FigureLockOpensOnSquareCircleTriangle()
+    public void FigureLockOpensOnSquareCircleTriangle()
     {
         foreach (var side in "lcr") O("maru_" + side, true);
         var l = Make<Figpanel_l>("figpanel_l");
@@ -44,7 +44,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J20_LetterSafeOpensOnOWL()
+    public void LetterSafeOpensOnOWL()
     {
         var ld = Make<Alp_l_d>("alp_l_d");
         Make<Alp_l_u>("alp_l_u");
@@ -68,7 +68,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J21_PicturesInOrderUncoverTheSafe()
+    public void PicturesInOrderUncoverTheSafe()
     {
         var d = Make<Pict_d>("move_pict_d");
         var l = Make<Pict_l>("move_pict_l");
@@ -93,7 +93,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J22_GemsFillTheOwlAndMemoLeadsUp()
+    public void GemsFillTheOwlAndMemoLeadsUp()
     {
         var gem = Make<Use_gem>();
         Select(7);
@@ -112,7 +112,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J23_UsbOpensTheFolder()
+    public void UsbOpensTheFolder()
     {
         var usb = Make<Use_usb>();
         Tap(usb);
@@ -128,7 +128,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J24_SmallKeyBoxRattlesOpensThenLooksInside()
+    public void SmallKeyBoxRattlesOpensThenLooksInside()
     {
         var box = Make<Move_box_box1>();
         Engine.Tap(box.gameObject);
@@ -143,7 +143,7 @@ public class Room1Tests : SceneTest
     }
 
     [Fact]
-    public void J25_DoorWithKeyLeavesRoom1()
+    public void DoorWithKeyLeavesRoom1()
     {
         var door = Make<Door_open>();
         Tap(door);

@@ -5,7 +5,7 @@ using Xunit;
 public class Room2Tests : SceneTest
 {
     [Fact]
-    public void J26_AromaSwitchesMixTheLight()
+    public void AromaSwitchesMixTheLight()
     {
         var l = Make<Switch_aroma_l>("aroma_switch_l");
         var c = Make<Switch_aroma_c>("aroma_switch_c");
@@ -23,7 +23,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J27_BatteryLightsTheAromaLamp()
+    public void BatteryLightsTheAromaLamp()
     {
         var use = Make<Use_battery>();
         Tap(use);
@@ -34,7 +34,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J28_CabinetOpensOnCyanMagentaGreen()
+    public void CabinetOpensOnCyanMagentaGreen()
     {
         var ok = Make<Cabinet_color_ok>();
         var buttons = Enumerable.Range(1, 3).Select(i => Make<Color_panel>("color_" + i, c => c.panel = O("cabinet_panel_" + i))).ToArray();
@@ -49,7 +49,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J29_BoardsPlacedOpenTheBox()
+    public void BoardsPlacedOpenTheBox()
     {
         var use = Make<Use_parts>();
         Select(2);
@@ -61,7 +61,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J30_SmallKeyUnlocksThenOpensTheBox()
+    public void SmallKeyUnlocksThenOpensTheBox()
     {
         var box = Make<Move_box_boxopen_r2>();
         Tap(box);
@@ -74,7 +74,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J31_WallShelfRattlesUntilDriverSpent()
+    public void WallShelfRattlesUntilDriverSpent()
     {
         var shelf = Make<Move_wshelf_open>();
         var driver = Make<Item_driver>("driver");
@@ -91,7 +91,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J32_ShelfCodeOpensOn8689()
+    public void ShelfCodeOpensOn8689()
     {
         var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>("num_" + i, p => p.number_panel = O("text" + i))).ToArray();
         var ok = Make<Shelf2_num_ok>(set: s => (s.number_1, s.number_2, s.number_3, s.number_4) = (dials[0], dials[1], dials[2], dials[3]));
@@ -107,7 +107,7 @@ public class Room2Tests : SceneTest
     }
 
     [Fact]
-    public void J33_DoorWithCardLeavesRoom2()
+    public void DoorWithCardLeavesRoom2()
     {
         var door = Make<Door_open_r2>();
         Tap(door);

@@ -4,7 +4,7 @@ using Xunit;
 public class Room3Tests : SceneTest
 {
     [Fact]
-    public void J34_ThreeCoinsOpenTheBox()
+    public void ThreeCoinsOpenTheBox()
     {
         var use = Make<Use_coin>();
         Tap(use);
@@ -20,7 +20,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J35_TableCodeShowsTheBattery()
+    public void TableCodeShowsTheBattery()
     {
         var p4 = Make<Table_panel4>();
         var p1 = Make<Table_panel1>();
@@ -35,7 +35,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J36_BatteryGoesInAndLightLeadsUp()
+    public void BatteryGoesInAndLightLeadsUp()
     {
         var battery = Make<Use_r3_battery>();
         var light = Make<Use_r3_light>();
@@ -51,7 +51,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J37_BedLightGivesTheBoxKey()
+    public void BedLightGivesTheBoxKey()
     {
         Select(6);
         Tap(Make<Get_tboxkey>());
@@ -59,7 +59,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J38_DoorWithKeyLeavesRoom3()
+    public void DoorWithKeyLeavesRoom3()
     {
         var door = Make<Door_open_r3>();
         Tap(door);
@@ -73,7 +73,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J39_BedTableOpensOn532461()
+    public void BedTableOpensOn532461()
     {
         var p5 = Make<Bed_panel5>();
         var p1 = Make<Bed_panel1>();
@@ -88,7 +88,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J40_CabinetBoxOpensOnRCCLR()
+    public void CabinetBoxOpensOnRCCLR()
     {
         var r = Make<Cabinet_panel_r>();
         var c = Make<Cabinet_panel_c>();
@@ -100,7 +100,7 @@ public class Room3Tests : SceneTest
     }
 
     [Fact]
-    public void J41_MusicBoxKnobsOpenTheWayToTheMiddleRoom()
+    public void MusicBoxKnobsOpenTheWayToTheMiddleRoom()
     {
         var knobs = new Audio_rotate[3];
         for (int i = 0; i < 3; i++)

@@ -8,7 +8,7 @@ public class Room4Tests : SceneTest
     private string Shows(string text) => O(text).GetComponent<Text>().text;
 
     [Fact]
-    public void J42_DiningLockOpensOnTheRightPattern()
+    public void DiningLockOpensOnTheRightPattern()
     {
         for (int i = 1; i <= 10; i++)
         {
@@ -26,7 +26,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J43_DiningCabinetCloses()
+    public void DiningCabinetCloses()
     {
         var close = Make<Close_cabinet>();
         Tap(close);
@@ -38,7 +38,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J44_KitchenCabinet1OpensOnGreenRedYellow()
+    public void KitchenCabinet1OpensOnGreenRedYellow()
     {
         var ok = Make<Cabinet1_color_ok>();
         var buttons = "lcr".Select(s => Make<Color_panel>("maru_color_" + s, c => c.panel = O("maru_" + s))).ToArray();
@@ -53,7 +53,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J45_KitchenCabinet2OpensOn3243()
+    public void KitchenCabinet2OpensOn3243()
     {
         var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>($"num_{i}_panel", p => p.number_panel = O("text" + i))).ToArray();
         var down = Make<Panel_num_90>(set: d => { d.Number = dials[1]; d.number_panel = O("text2"); });
@@ -72,7 +72,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J46_KitchenCabinet3OpensOnHEA()
+    public void KitchenCabinet3OpensOnHEA()
     {
         var up = Enumerable.Range(1, 3).Select(i => Make<Panel_alp_az>($"alp{i}_az_panel", a => { a.alp = 65; a.alp_text = O("text" + i); })).ToArray();
         var down = Make<Panel_alp_za>("alp3_za_panel", z => z.alp_text = O("text3"));
@@ -90,7 +90,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J47_KitchenCabinet4OpensOnButtonHeights()
+    public void KitchenCabinet4OpensOnButtonHeights()
     {
         var buttons = Enumerable.Range(1, 4).Select(i => Make<Cabinet4_button>("button" + i, b => b.posi = -1.5f)).ToArray();
         var ok = Make<Cabinet4_button_ok>(set: o => (o.Button1, o.Button2, o.Button3, o.Button4) = (buttons[0], buttons[1], buttons[2], buttons[3]));
@@ -106,7 +106,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J48_DriverOpensCabinetAndValveFits()
+    public void DriverOpensCabinetAndValveFits()
     {
         var driver = Make<Use_driver>();
         Tap(driver);
@@ -121,7 +121,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J49_SinkRunsWaterOnceValveFitted()
+    public void SinkRunsWaterOnceValveFitted()
     {
         var sink = Make<Sink_water>();
         Tap(sink);
@@ -139,7 +139,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J50_BoxInTheWaterTurnsIntoBox3()
+    public void BoxInTheWaterTurnsIntoBox3()
     {
         var get = Make<Get_box3open>();
         Tap(get);
@@ -152,7 +152,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J51_RefrigeratorGivesBox4TenSecondsLater()
+    public void RefrigeratorGivesBox4TenSecondsLater()
     {
         var use = Make<Use_box3>();
         Tap(use);
@@ -165,7 +165,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J52_Box4GivesGear2()
+    public void Box4GivesGear2()
     {
         Select(9);
         Tap(Make<Get_gear2>());
@@ -173,7 +173,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J53_BothGearsLetTheDoorOpen()
+    public void BothGearsLetTheDoorOpen()
     {
         var use = Make<Use_gear>();
         O("move_door", true);
@@ -186,7 +186,7 @@ public class Room4Tests : SceneTest
     }
 
     [Fact]
-    public void J54_DoorLeavesRoom4()
+    public void DoorLeavesRoom4()
     {
         Flags[4] = true;
         var door = Make<Door_open_r4>();

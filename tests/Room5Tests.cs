@@ -5,7 +5,7 @@ using Xunit;
 public class Room5Tests : SceneTest
 {
     [Fact]
-    public void J55_PliersCutChainAndUmbrellaReachesKey()
+    public void PliersCutChainAndUmbrellaReachesKey()
     {
         var pliers = Make<Use_pliers>();
         var umbrella = Make<Use_umbrella>();
@@ -22,7 +22,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J56_TrunkRattlesWithoutKeyAndOpensWithIt()
+    public void TrunkRattlesWithoutKeyAndOpensWithIt()
     {
         var trunk = Make<Use_skey_r5>();
         Engine.Tap(trunk.gameObject);
@@ -35,7 +35,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J57_DeskLampGetsTheLight()
+    public void DeskLampGetsTheLight()
     {
         var use = Make<Use_light_r5>();
         Tap(use);
@@ -46,7 +46,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J58_BrushUncoversThePicture()
+    public void BrushUncoversThePicture()
     {
         var brush = Make<Use_brush>();
         Tap(brush);
@@ -60,7 +60,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J59_KnobGoesOnTheDoor()
+    public void KnobGoesOnTheDoor()
     {
         var use = Make<Use_knob>();
         Tap(use);
@@ -71,7 +71,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J60_Shelf1OpensOnWM3()
+    public void Shelf1OpensOnWM3()
     {
         var first = Make<Panel_alp_az>("alp1_az", a => { a.alp = 65; a.alp_text = O("text1"); });
         var second = Make<Panel_alp_az>("alp2_az", a => { a.alp = 65; a.alp_text = O("text2"); });
@@ -88,7 +88,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J61_Shelf2ButtonsInOrderOpenIt()
+    public void Shelf2ButtonsInOrderOpenIt()
     {
         var p2 = Make<Shelf2_panel2>("panel2");
         var p5 = Make<Shelf2_panel5>("panel5");
@@ -103,7 +103,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J62_CabinetOpensOn730()
+    public void CabinetOpensOn730()
     {
         var dials = Enumerable.Range(1, 3).Select(i => Make<Panel_number>("numpanel" + i, p => p.number_panel = O("text" + i))).ToArray();
         var open = Make<Open_cabinet2>(set: o => (o.number1, o.number2, o.number3) = (dials[0], dials[1], dials[2]));
@@ -116,7 +116,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J63_KnobsAtTheRightAnglesOpenTheCabinet()
+    public void KnobsAtTheRightAnglesOpenTheCabinet()
     {
         var knobs = Enumerable.Range(1, 4).Select(i => Make<Nob_rotate>("nob" + i)).ToArray();
         foreach (var knob in knobs)
@@ -133,7 +133,7 @@ public class Room5Tests : SceneTest
     }
 
     [Fact]
-    public void J64_DoorWithKeyLeavesRoom5()
+    public void DoorWithKeyLeavesRoom5()
     {
         var door = Make<Door_open_r5>();
         Tap(door);

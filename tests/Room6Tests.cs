@@ -4,7 +4,7 @@ using Xunit;
 public class Room6Tests : SceneTest
 {
     [Fact]
-    public void J65_FlameBurnsCandleDownAndMarksBookmark()
+    public void FlameBurnsCandleDownAndMarksBookmark()
     {
         var flame = Make<Use_flame>();
         Tap(flame);
@@ -21,7 +21,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J66_Candle3TradedForBoxKey()
+    public void Candle3TradedForBoxKey()
     {
         Select(3);
         O("candle3_b", true);
@@ -30,7 +30,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J67_PliersFreeTheSwitch()
+    public void PliersFreeTheSwitch()
     {
         var get = Make<Get_switch>();
         Tap(get);
@@ -43,7 +43,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J68_SwitchShowsPushPanelsAndCodeOpensCabinet()
+    public void SwitchShowsPushPanelsAndCodeOpensCabinet()
     {
         var use = Make<Use_switch>();
         Tap(use);
@@ -61,7 +61,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J69_FourHammerBlowsOpenTheBox()
+    public void FourHammerBlowsOpenTheBox()
     {
         var use = Make<Use_hummer>();
         Tap(use);
@@ -75,7 +75,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J70_PhotoRevealsTheKey()
+    public void PhotoRevealsTheKey()
     {
         Select(10);
         Tap(Make<Get_key_r6>());
@@ -83,7 +83,7 @@ public class Room6Tests : SceneTest
     }
 
     [Fact]
-    public void J71_DoorWithKeyLeavesRoom6()
+    public void DoorWithKeyLeavesRoom6()
     {
         var door = Make<Door_open_r6>();
         Tap(door);

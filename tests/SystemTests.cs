@@ -9,7 +9,7 @@ using Xunit;
 public class SystemTests : SceneTest
 {
     [Fact]
-    public void J01_StartGameFadesIntoRoom1()
+    public void StartGameFadesIntoRoom1()
     {
         Make<Start_game1>().StartGame();
         Engine.Run(1f);
@@ -20,7 +20,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J02_ReturnTitleClearsFlagsAndLoadsTitle()
+    public void ReturnTitleClearsFlagsAndLoadsTitle()
     {
         Flags[3] = Flags[11] = true;
         Make<Return_title1>().ReturnTitle();
@@ -29,7 +29,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J03_LockHidesPanelAndTitleOffTheSite()
+    public void LockHidesPanelAndTitleOffTheSite()
     {
         Make<Lock>(set: l => { l.canvas.SetActive(true); l.title.SetActive(true); });
         Engine.Step(0.1f);
@@ -38,7 +38,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J04_LanguageShowsJapaneseOrEnglishTexts()
+    public void LanguageShowsJapaneseOrEnglishTexts()
     {
         var before = CultureInfo.CurrentUICulture;
         try
@@ -60,7 +60,7 @@ public class SystemTests : SceneTest
     [Theory]
     [InlineData(2400, 1080, "0.1 0 0.8 1")]
     [InlineData(1080, 2340, "0 0.37 1 0.26")]
-    public void J05_CameraLetterboxesToScreen(int width, int height, string rect)
+    public void CameraLetterboxesToScreen(int width, int height, string rect)
     {
         Screen.SetResolution(width, height, false);
         var go = new GameObject("camera");
@@ -75,7 +75,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J06_AdmobLoadsTopSmartBanner()
+    public void AdmobLoadsTopSmartBanner()
     {
         int before = BannerView.Loaded.Count;
         Make<Admob>();
@@ -86,7 +86,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J07_OptionsWindowOpensAndCloses()
+    public void OptionsWindowOpensAndCloses()
     {
         Tap(Make<Open_option>());
         Assert.True(On("canvas5"));
@@ -95,7 +95,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J08_MusicToggles()
+    public void MusicToggles()
     {
         var option = Make<Option_bgm>();
         Engine.Step(0.1f);
@@ -107,7 +107,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J09_SoundEffectsToggle()
+    public void SoundEffectsToggle()
     {
         var option = Make<Option_se>();
         Engine.Step(0.1f);
@@ -119,7 +119,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J10_PlayersKeepFirstInstanceThroughSceneLoad()
+    public void PlayersKeepFirstInstanceThroughSceneLoad()
     {
         var bgm = Bgmmanager.instance;
         var se = Soundmanager.instance;
@@ -139,7 +139,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J11_SoundEffectsPlayCutAndLoop()
+    public void SoundEffectsPlayCutAndLoop()
     {
         var se = Soundmanager.instance;
         se.PlaySE(Clip("pi"));
@@ -157,7 +157,7 @@ public class SystemTests : SceneTest
     }
 
     [Fact]
-    public void J72_RoomSelectOpensRoomsTheDoorsUnlocked()
+    public void RoomSelectOpensRoomsTheDoorsUnlocked()
     {
         Select(9);
         Tap(Make<Door_open>(), then: 1.4f);
