@@ -29,8 +29,8 @@ public class ItemTests : SceneTest
             Tap(item);
             Assert.DoesNotContain(true, Flags);
         }
-        O("Item_pen").GetComponent<Image>().raycastTarget = false;
-        Tap(O("Item_pen"));
+        SceneObject("Item_pen").GetComponent<Image>().raycastTarget = false;
+        Tap(SceneObject("Item_pen"));
         Assert.False(Flags[1]);
     }
 
@@ -78,7 +78,7 @@ public class ItemTests : SceneTest
             (typeof(Open_itemabout6), "candle1 candle2 candle3 siori1 siori2 tboxkey pliers switch hummer photo key"),
         };
         var close = Make<Closeitemabout>();
-        O("gem1", true);
+        SceneObject("gem1", true);
         foreach (var (type, shown) in views)
         {
             var view = Make(type, type.Name);
@@ -99,7 +99,7 @@ public class ItemTests : SceneTest
         }
         Select(7);
         Camera.transform.Translate(0, -20, 0);
-        Tap(O("OpenAbout2"));
+        Tap(SceneObject("OpenAbout2"));
         Assert.True(On("memo3_b") && !On("memo2_b"));
     }
 

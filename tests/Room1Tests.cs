@@ -5,7 +5,7 @@ using Xunit;
 
 public class Room1Tests : SceneTest
 {
-    private string Shows(params string[] texts) => string.Concat(texts.Select(t => O(t).GetComponent<Text>().text));
+    private string Shows(params string[] texts) => string.Concat(texts.Select(t => SceneObject(t).GetComponent<Text>().text));
 
     [Fact]
     public void NumberSafeOpensOn623()
@@ -28,7 +28,7 @@ public class Room1Tests : SceneTest
     [Fact]
     public void FigureLockOpensOnSquareCircleTriangle()
     {
-        foreach (var side in "lcr") O("maru_" + side, true);
+        foreach (var side in "lcr") SceneObject("maru_" + side, true);
         var l = Make<Figpanel_l>("figpanel_l");
         var c = Make<Figpanel_c>("figpanel_c");
         var r = Make<Figpanel_r>("figpanel_r");
@@ -74,8 +74,8 @@ public class Room1Tests : SceneTest
         var l = Make<Pict_l>("move_pict_l");
         var r = Make<Pict_r>("move_pict_r");
         var u = Make<Pict_u>();
-        O("pict", true);
-        O("main", true);
+        SceneObject("pict", true);
+        SceneObject("main", true);
         Flags[2] = true;
         Tap(d);
         Tap(r);
@@ -97,10 +97,10 @@ public class Room1Tests : SceneTest
     {
         var gem = Make<Use_gem>();
         Select(7);
-        O("gem1", true);
+        SceneObject("gem1", true);
         Tap(gem);
         Assert.False(On("use_memo2_2"));
-        O("gem2", true);
+        SceneObject("gem2", true);
         Tap(gem, then: 1f);
         Assert.True(Spent("gem1") && Spent("gem2") && !Flags[7] && On("shelf1_owl_gem2") && On("shelf1_gem") && On("use_memo2_2"));
         var memo = Make<Use_memo2_2>("use_memo2_2");

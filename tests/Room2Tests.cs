@@ -11,7 +11,7 @@ public class Room2Tests : SceneTest
         var c = Make<Switch_aroma_c>("aroma_switch_c");
         var r = Make<Switch_aroma_r>("aroma_switch_r");
         (l.Color_g, l.Color_r, c.Color_b, c.Color_g, r.Color_b, r.Color_r) = (r, c, l, r, l, c);
-        Color Light() => O("aroma_light").GetComponent<SpriteRenderer>().color;
+        Color Light() => SceneObject("aroma_light").GetComponent<SpriteRenderer>().color;
         Tap(l);
         Assert.Equal((new Color(0, 0, 1, 0.4f), 0.4f), (Light(), l.transform.position.y));
         Tap(c);
@@ -37,7 +37,7 @@ public class Room2Tests : SceneTest
     public void CabinetOpensOnCyanMagentaGreen()
     {
         var ok = Make<Cabinet_color_ok>();
-        var buttons = Enumerable.Range(1, 3).Select(i => Make<Color_panel>("color_" + i, c => c.panel = O("cabinet_panel_" + i))).ToArray();
+        var buttons = Enumerable.Range(1, 3).Select(i => Make<Color_panel>("color_" + i, c => c.panel = SceneObject("cabinet_panel_" + i))).ToArray();
         Tap(buttons[0], 4);
         Tap(buttons[1], 6);
         Tap(buttons[2], 2);
@@ -93,7 +93,7 @@ public class Room2Tests : SceneTest
     [Fact]
     public void ShelfCodeOpensOn8689()
     {
-        var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>("num_" + i, p => p.number_panel = O("text" + i))).ToArray();
+        var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>("num_" + i, p => p.number_panel = SceneObject("text" + i))).ToArray();
         var ok = Make<Shelf2_num_ok>(set: s => (s.number_1, s.number_2, s.number_3, s.number_4) = (dials[0], dials[1], dials[2], dials[3]));
         Flags[6] = Flags[7] = true;
         Tap(ok);

@@ -106,18 +106,18 @@ public class Room3Tests : SceneTest
         for (int i = 0; i < 3; i++)
         {
             string side = "lcr".Substring(i, 1);
-            knobs[i] = Make<Audio_rotate>("audio_" + side, k => k.audio_knob = O("knob_" + side));
+            knobs[i] = Make<Audio_rotate>("audio_" + side, k => k.audio_knob = SceneObject("knob_" + side));
         }
         var ok = Make<Audio_ok>(set: a => (a.angle_l, a.angle_c, a.angle_r) = (knobs[0], knobs[1], knobs[2]));
         Tap(knobs[0], 8);
-        Assert.Equal((0, Quaternion.Euler(0, 0, 0)), (knobs[0].angle, O("knob_l").transform.rotation));
+        Assert.Equal((0, Quaternion.Euler(0, 0, 0)), (knobs[0].angle, SceneObject("knob_l").transform.rotation));
         Tap(knobs[0], 5);
         Tap(knobs[1]);
         Tap(knobs[2], 6);
         Tap(ok);
         Assert.True(!On("canvas3") && ok.GetComponent<BoxCollider2D>().enabled);
         Tap(knobs[2]);
-        Assert.Equal(Quaternion.Euler(0, 0, -315), O("knob_r").transform.rotation);
+        Assert.Equal(Quaternion.Euler(0, 0, -315), SceneObject("knob_r").transform.rotation);
         Tap(ok, then: 1f);
         Assert.True(On("canvas3") && !On("audio_l") && Moved == new Vector3(0, 10, 0));
         Tap(ok);

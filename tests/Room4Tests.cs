@@ -5,7 +5,7 @@ using Xunit;
 
 public class Room4Tests : SceneTest
 {
-    private string Shows(string text) => O(text).GetComponent<Text>().text;
+    private string Shows(string text) => SceneObject(text).GetComponent<Text>().text;
 
     [Fact]
     public void DiningLockOpensOnTheRightPattern()
@@ -13,14 +13,14 @@ public class Room4Tests : SceneTest
         for (int i = 1; i <= 10; i++)
         {
             string up = $"button{i}_1", down = $"button{i}_2";
-            Make<Lock_button>(up, b => b.button = O(down));
-            Make<Lock_button>(down, b => b.button = O(up));
-            O(down, false);
+            Make<Lock_button>(up, b => b.button = SceneObject(down));
+            Make<Lock_button>(down, b => b.button = SceneObject(up));
+            SceneObject(down, false);
         }
-        O("main", true);
-        foreach (int i in new[] { 3, 4, 5, 6, 7 }) Tap(O($"button{i}_1"));
+        SceneObject("main", true);
+        foreach (int i in new[] { 3, 4, 5, 6, 7 }) Tap(SceneObject($"button{i}_1"));
         Assert.True(On("button7_2") && !On("button7_1") && !On("main2"));
-        Tap(O("button9_1"));
+        Tap(SceneObject("button9_1"));
         Assert.True(On("main2") && !On("main") && On("dining2") && On("open_diningcabinet") && Played == "keyopen");
         Assert.Equal(new Vector3(20, 0, 0), Moved);
     }
@@ -31,8 +31,8 @@ public class Room4Tests : SceneTest
         var close = Make<Close_cabinet>();
         Tap(close);
         Assert.False(On("dining2"));
-        O("dining_cabinetopen", true);
-        O("move_diningcabinet1", true);
+        SceneObject("dining_cabinetopen", true);
+        SceneObject("move_diningcabinet1", true);
         Tap(close);
         Assert.True(On("dining2") && !On("dining_cabinetopen") && On("open_diningcabinet") && !On("move_diningcabinet1"));
     }
@@ -41,7 +41,7 @@ public class Room4Tests : SceneTest
     public void KitchenCabinet1OpensOnGreenRedYellow()
     {
         var ok = Make<Cabinet1_color_ok>();
-        var buttons = "lcr".Select(s => Make<Color_panel>("maru_color_" + s, c => c.panel = O("maru_" + s))).ToArray();
+        var buttons = "lcr".Select(s => Make<Color_panel>("maru_color_" + s, c => c.panel = SceneObject("maru_" + s))).ToArray();
         Tap(buttons[0], 3);
         Tap(buttons[1], 7);
         Tap(buttons[2]);
@@ -55,8 +55,8 @@ public class Room4Tests : SceneTest
     [Fact]
     public void KitchenCabinet2OpensOn3243()
     {
-        var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>($"num_{i}_panel", p => p.number_panel = O("text" + i))).ToArray();
-        var down = Make<Panel_num_90>(set: d => { d.Number = dials[1]; d.number_panel = O("text2"); });
+        var dials = Enumerable.Range(1, 4).Select(i => Make<Panel_number>($"num_{i}_panel", p => p.number_panel = SceneObject("text" + i))).ToArray();
+        var down = Make<Panel_num_90>(set: d => { d.Number = dials[1]; d.number_panel = SceneObject("text2"); });
         var ok = Make<Cabinet2_num_ok>(set: c => (c.number_1, c.number_2, c.number_3, c.number_4) = (dials[0], dials[1], dials[2], dials[3]));
         Flags[2] = Flags[3] = true;
         Tap(ok);
@@ -74,8 +74,8 @@ public class Room4Tests : SceneTest
     [Fact]
     public void KitchenCabinet3OpensOnHEA()
     {
-        var up = Enumerable.Range(1, 3).Select(i => Make<Panel_alp_az>($"alp{i}_az_panel", a => { a.alp = 65; a.alp_text = O("text" + i); })).ToArray();
-        var down = Make<Panel_alp_za>("alp3_za_panel", z => z.alp_text = O("text3"));
+        var up = Enumerable.Range(1, 3).Select(i => Make<Panel_alp_az>($"alp{i}_az_panel", a => { a.alp = 65; a.alp_text = SceneObject("text" + i); })).ToArray();
+        var down = Make<Panel_alp_za>("alp3_za_panel", z => z.alp_text = SceneObject("text3"));
         var ok = Make<Cabinet3_alp_ok>(set: c => (c.Alp1, c.Alp2, c.Alp3) = (up[0], up[1], up[2]));
         Tap(ok);
         Assert.False(On("move_cabinet3_open"));
@@ -128,7 +128,7 @@ public class Room4Tests : SceneTest
         Assert.True(On("kitchen_sink2"));
         Tap(sink);
         Assert.False(On("kitchen_sink2") || On("kitchen_water"));
-        O("kitchen_valve3", true);
+        SceneObject("kitchen_valve3", true);
         Tap(sink, then: 2f);
         Assert.True(On("kitchen_water") && On("get_box3") && Sound.loop && Sound.isPlaying && Played == "water");
         Tap(sink);
@@ -145,8 +145,8 @@ public class Room4Tests : SceneTest
         Tap(get);
         Assert.False(On("box3open"));
         Select(7);
-        O("box2open", true);
-        O("move", true);
+        SceneObject("box2open", true);
+        SceneObject("move", true);
         Tap(get);
         Assert.True(!Flags[7] && Flags[8] && On("box3open") && !On("box2open") && On("box3open_b") && On("canvas2") && !On("move"));
     }
@@ -176,7 +176,7 @@ public class Room4Tests : SceneTest
     public void BothGearsLetTheDoorOpen()
     {
         var use = Make<Use_gear>();
-        O("move_door", true);
+        SceneObject("move_door", true);
         Select(10);
         Tap(use);
         Assert.True(Spent("gear1") && On("door_gear1") && !On("door_open"));

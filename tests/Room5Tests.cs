@@ -9,7 +9,7 @@ public class Room5Tests : SceneTest
     {
         var pliers = Make<Use_pliers>();
         var umbrella = Make<Use_umbrella>();
-        O("move_umbrella_chain", true);
+        SceneObject("move_umbrella_chain", true);
         Tap(pliers);
         Tap(umbrella);
         Assert.False(On("umbrella2") || On("skey"));
@@ -73,11 +73,11 @@ public class Room5Tests : SceneTest
     [Fact]
     public void Shelf1OpensOnWM3()
     {
-        var first = Make<Panel_alp_az>("alp1_az", a => { a.alp = 65; a.alp_text = O("text1"); });
-        var second = Make<Panel_alp_az>("alp2_az", a => { a.alp = 65; a.alp_text = O("text2"); });
-        var number = Make<Panel_number>("alp3_09", p => p.number_panel = O("text3"));
+        var first = Make<Panel_alp_az>("alp1_az", a => { a.alp = 65; a.alp_text = SceneObject("text1"); });
+        var second = Make<Panel_alp_az>("alp2_az", a => { a.alp = 65; a.alp_text = SceneObject("text2"); });
+        var number = Make<Panel_number>("alp3_09", p => p.number_panel = SceneObject("text3"));
         var ok = Make<Shelf1_panel_ok>(set: s => (s.Alp1, s.Alp2, s.Alp3) = (first, second, number));
-        O("move_table_shelf1", true);
+        SceneObject("move_table_shelf1", true);
         Tap(ok);
         Assert.False(On("move_panel_shelf1open"));
         Tap(first, 22);
@@ -105,7 +105,7 @@ public class Room5Tests : SceneTest
     [Fact]
     public void CabinetOpensOn730()
     {
-        var dials = Enumerable.Range(1, 3).Select(i => Make<Panel_number>("numpanel" + i, p => p.number_panel = O("text" + i))).ToArray();
+        var dials = Enumerable.Range(1, 3).Select(i => Make<Panel_number>("numpanel" + i, p => p.number_panel = SceneObject("text" + i))).ToArray();
         var open = Make<Open_cabinet2>(set: o => (o.number1, o.number2, o.number3) = (dials[0], dials[1], dials[2]));
         Tap(dials[0], 7);
         Tap(open);

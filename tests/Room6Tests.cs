@@ -10,7 +10,7 @@ public class Room6Tests : SceneTest
         Tap(flame);
         Assert.False(On("canvas2"));
         Select(1);
-        O("candle1", true);
+        SceneObject("candle1", true);
         Tap(flame, then: 9f);
         Assert.True(!Flags[1] && Flags[2] && On("candle2") && !On("candle1") && On("candle2_b") && On("canvas2") && !On("candle3"));
         Engine.Run(1.1f);
@@ -24,7 +24,7 @@ public class Room6Tests : SceneTest
     public void Candle3TradedForBoxKey()
     {
         Select(3);
-        O("candle3_b", true);
+        SceneObject("candle3_b", true);
         Tap(Make<Get_tboxkey_r6>());
         Assert.True(Spent("candle3") && !Flags[3] && Flags[6] && On("tboxkey") && On("tboxkey_b") && !On("candle3_b"));
     }

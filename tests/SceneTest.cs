@@ -32,13 +32,13 @@ public abstract class SceneTest
         Sound = Make<Soundmanager>().seSource;
         Music = Make<Bgmmanager>().bgmSource;
         Fade = Make<FadeManager>().fadeImage;
-        Camera = O("maincamera", true);
+        Camera = SceneObject("maincamera", true);
         Camera.transform.position = new Vector3(0, 0, -10);
     }
 
     // The scene object of that name, one for every script that names it: an Image, a Text and a
     // SpriteRenderer on it, inactive until shown.
-    protected GameObject O(string name, bool? active = null)
+    protected GameObject SceneObject(string name, bool? active = null)
     {
         if (!objects.TryGetValue(name, out var go))
         {
@@ -59,7 +59,7 @@ public abstract class SceneTest
     // scene does: objects and clips by field name, a script by the last one made of its type.
     protected T Make<T>(string on = null, Action<T> set = null) where T : MonoBehaviour, new()
     {
-        var go = on == null ? new GameObject(typeof(T).Name) : O(on);
+        var go = on == null ? new GameObject(typeof(T).Name) : SceneObject(on);
         go.SetActive(false);
         if (go.GetComponent<SpriteRenderer>() == null) go.AddComponent<SpriteRenderer>();
         go.AddComponent<BoxCollider2D>();
@@ -67,7 +67,7 @@ public abstract class SceneTest
         foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             var type = field.FieldType;
-            if (type == typeof(GameObject)) field.SetValue(script, O(field.Name));
+            if (type == typeof(GameObject)) field.SetValue(script, SceneObject(field.Name));
             else if (type == typeof(AudioClip)) field.SetValue(script, Clip(field.Name));
             else if (type == typeof(AudioSource)) field.SetValue(script, go.AddComponent<AudioSource>());
             else if (type == typeof(Image))
@@ -109,12 +109,12 @@ public abstract class SceneTest
         Flags[flag] = true;
     }
 
-    protected bool On(string name) => O(name).activeSelf;
+    protected bool On(string name) => SceneObject(name).activeSelf;
 
     // The item's slot is dimmed and no longer takes taps.
     protected bool Spent(string name)
     {
-        var image = O(name).GetComponent<Image>();
+        var image = SceneObject(name).GetComponent<Image>();
         return !image.raycastTarget && image.color == new Color(1, 1, 1, 0.5f);
     }
 

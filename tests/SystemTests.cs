@@ -125,13 +125,13 @@ public class SystemTests : SceneTest
         var se = Soundmanager.instance;
         var fade = FadeManager.Instance;
         var copies = new MonoBehaviour[] { Make<Bgmmanager>(), Make<Soundmanager>(), Make<FadeManager>() };
-        Make<Dont_destroy>(set: d => d.obje = O("kept", true));
+        Make<Dont_destroy>(set: d => d.obje = SceneObject("kept", true));
         Engine.Step(0.1f);
         Assert.All(copies, c => Assert.True(c == null));
         SceneManager.LoadScene("Room2");
         Engine.Step(0.1f);
         Assert.Equal(("Room2", bgm, se), (Scene, Bgmmanager.instance, Soundmanager.instance));
-        Assert.True(bgm != null && se != null && fade == FadeManager.Instance && fade != null && O("kept") != null);
+        Assert.True(bgm != null && se != null && fade == FadeManager.Instance && fade != null && SceneObject("kept") != null);
         Assert.True(Camera == null);
         bgm.PlayBGM(Clip("title"));
         Assert.True(Music.isPlaying);
